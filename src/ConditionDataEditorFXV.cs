@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using Mileria.GXW3.Standard;
 using Mileria.GXW3.Standard.Dialog;
 using Mileria.GXW3.Resource;
 using Mileria.GXW3.Resource.StringTable.Managed;
@@ -73,6 +72,15 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             CancelButton = closeButton;
             m_bReadOnly = false;
             m_bReturnLabelFlg = false;
+        }
+
+        /// <summary>
+        /// View-only (confirm) mode, which the host sets before Initialize.
+        /// </summary>
+        public bool ReadOnly
+        {
+            get { return m_bReadOnly; }
+            set { m_bReadOnly = value; }
         }
 
         /// <summary>
@@ -302,14 +310,13 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                     return false;   //エラー処理
                 }
             }
+            List<string> m_szTopXYList = new List<string>();
+            List<string> m_szUnitNameList = new List<string>();
+            List<string> m_iChannelAxisList = new List<string>();
             {
-                List<string> m_szTopXYList = new List<string>();
-                List<string> m_szUnitNameList = new List<string>();
-                List<string> m_iChannelAxisList = new List<string>();
                 // Index 10, 11 and 12 of both key arrays hold TOPXY, the unit name and the
                 // channel/axis. Here iMaxDataCount and iMaxRowCount serve only as the numbers 10
-                // and 11. These three lists only prove that the keys exist. The values are read
-                // further down, from IN11 to IN13 only.
+                // and 11. The values are read from these three lists further down.
                 if (szInputDataDic.ContainsKey(InputKey1[iMaxDataCount]))
                 {
                     m_szTopXYList = szInputDataDic[InputKey1[iMaxDataCount]];
@@ -428,34 +435,24 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 iIndex++;
             }
 
-            // Only the IN11 to IN13 keys fill m_szTopXY, m_szUnitName and m_iChannelAxis. When the
-            // input uses TOPXY, UnitName and Prm11 instead, these fields keep their previous
-            // values.
-            if (szInputDataDic.ContainsKey("IN11"))
+            // The lists found under IN11 to IN13 or TOPXY, UnitName and Prm11 fill m_szTopXY,
+            // m_szUnitName and m_iChannelAxis. An empty list keeps the field's previous value.
+            listParam = m_szTopXYList;
+            if (0 < listParam.Count)
             {
-                listParam = szInputDataDic["IN11"];
-                if (0 < listParam.Count)
-                {
-                    m_szTopXY = listParam[0];
-                }
+                m_szTopXY = listParam[0];
             }
-            if (szInputDataDic.ContainsKey("IN12"))
+            listParam = m_szUnitNameList;
+            if (0 < listParam.Count)
             {
-                listParam = szInputDataDic["IN12"];
-                if (0 < listParam.Count)
-                {
-                    m_szUnitName = listParam[0];
-                }
+                m_szUnitName = listParam[0];
             }
-            if (szInputDataDic.ContainsKey("IN13"))
+            listParam = m_iChannelAxisList;
+            if (0 < listParam.Count)
             {
-                listParam = szInputDataDic["IN13"];
-                if (0 < listParam.Count)
-                {
-                    // Every earlier failure has already returned, so when IN13 holds a value the
-                    // result reflects only this parse.
-                    bRes = Int32.TryParse(listParam[0], out m_iChannelAxis);
-                }
+                // Every earlier failure has already returned, so when the channel/axis holds a
+                // value the result reflects only this parse.
+                bRes = Int32.TryParse(listParam[0], out m_iChannelAxis);
             }
 
             return bRes;
@@ -718,7 +715,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         /// InputDataの解析を行う objC
         /// </summary>
         /// <returns></returns>
-        private int ParseInParamO(string str1,string str2)
+        internal static int ParseInParamO(string str1,string str2)
         {
             int iUserArea = 0;
             int targetNo=0;
@@ -780,7 +777,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         /// InputDataの解析を行う iMonCtrlIndex
         /// </summary>
         /// <returns></returns>
-        private int ParseInParamI(string str1, string str2)
+        internal static int ParseInParamI(string str1, string str2)
         {
             int iUserInArea = 0;
 
