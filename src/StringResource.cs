@@ -10,12 +10,7 @@ namespace Mileria.GXW3.Resource
     /// </summary>
     public class StringResource
     {
-        private static readonly StringResource s_Instance = new StringResource();
-
-        public static StringResource Instance
-        {
-            get { return s_Instance; }
-        }
+        public static StringResource Instance { get; } = new StringResource();
 
         public string GetString(GXW3StringID id)
         {
