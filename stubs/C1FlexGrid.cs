@@ -110,13 +110,11 @@ namespace C1.Win.C1FlexGrid
 
         public AllowDraggingEnum AllowDragging
         {
-            get { return AllowDraggingEnum.None; }
             set { AllowUserToOrderColumns = AllowDraggingEnum.None != value; }
         }
 
         public AllowResizingEnum AllowResizing
         {
-            get { return AllowResizingEnum.None; }
             set { AllowUserToResizeColumns = AllowUserToResizeRows = AllowResizingEnum.None != value; }
         }
 
