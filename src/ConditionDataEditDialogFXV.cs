@@ -111,10 +111,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             {
                 m_ParamNums[i].Value = Bounded(m_ParamNums[i], values[i]);
             }
-            signalCombo.SelectedItem = signalCombo.Items.Cast<MoniCtrlComboItem>().FirstOrDefault(item => item.SigId == Condition.Param1);
-            if (null == signalCombo.SelectedItem && 0 < signalCombo.Items.Count)
+            // A signal item has its first signal chosen already; an id from the list replaces it.
+            MoniCtrlComboItem signal = signalCombo.Items.Cast<MoniCtrlComboItem>().FirstOrDefault(item => item.SigId == Condition.Param1);
+            if (null != signal)
             {
-                signalCombo.SelectedIndex = 0;
+                signalCombo.SelectedItem = signal;
             }
         }
 
