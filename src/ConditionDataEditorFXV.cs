@@ -92,7 +92,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         {
             m_szTitle = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_EDIT);
 
-            AnalysisInputData(szInputDataDic);
+            bool bRes = AnalysisInputData(szInputDataDic);
 
             string szXY = m_szTopXY;
             string szReadOnly = "";
@@ -132,7 +132,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             delButton.Text = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_BTN_DELETE);
             editButton.Text = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_BTN_EDIT);
 
-            return true;
+            return bRes;
         }
 
         /// <summary>
@@ -363,9 +363,10 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
             foreach (List<string> listRow in kPrmLists)
             {
-                // Empty or unfilled lists still advance iIndex. This keeps entry n in grid row n +
-                // 1 and under the same key index on output.
-                if (1 > listRow.Count)
+                // Empty or unfilled lists, and lists too short to hold the op id, still advance
+                // iIndex. This keeps entry n in grid row n + 1 and under the same key index on
+                // output.
+                if (2 > listRow.Count)
                 {
                     iIndex++;   // リストが登録されていない場合は、空の行とみなして次へ
                     continue;
@@ -420,7 +421,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 m_Params[iIndex].IIndex = ParseInParamI(listRow[0], listRow[1]);
                 // This pads the caller's list in place with "0" so that indexes 2 to 4 exist. The
                 // padded list is the same object held in the input dictionary.
-                while (5 != listRow.Count)
+                while (5 > listRow.Count)
                 {
                     listRow.Add("0");
                 }
@@ -1093,7 +1094,13 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
             int iRow = mainGrid.Row;
 
-            // Grid row n edits m_Params[n - 1] because row 0 is the header.
+            // Grid row n edits m_Params[n - 1] because row 0 is the header. With the header or no
+            // row current, there is nothing to edit.
+            if (1 > iRow || iMaxDataCount < iRow)
+            {
+                return;
+            }
+
             ConditionParam oCondition = m_Params[iRow - 1];
             if (null == oCondition)
             {

@@ -100,6 +100,16 @@ namespace Mileria.GXW3.Tests
                 Assert.Equal("Delete", Find<Button>(editor, "delButton").Text);
                 Assert.True(Find<Button>(editor, "editButton").Enabled);
             }
+
+            // A list too short to hold the op id is an empty row; a longer one is read up to five.
+            string[] odd = Sample.Select(line => line.Replace("IN1=1,1,100,25,0", "IN1=1,1,100,25,0,9").Replace("IN3=", "IN3=2")).ToArray();
+            using (ConditionDataEditorFXV editor = Open(odd))
+            {
+                Assert.Equal("Address 100, value 25", Grid(editor)[1, 2]);
+                Assert.Null(Grid(editor)[3, 1]);
+                Assert.Equal(",,,,", Output(editor, "IN3"));
+                Assert.Equal("P1 5, P2 3", Grid(editor)[4, 2]);
+            }
         }
 
         [Fact]
@@ -252,6 +262,10 @@ namespace Mileria.GXW3.Tests
                 });
                 Assert.Equal("Address 100, value 25", Grid(editor)[1, 2]);
                 Assert.Equal("1,1,100,25,0", Output(editor, "IN1"));
+
+                // With no row current, Edit opens nothing.
+                Grid(editor).CurrentCell = null;
+                Assert.Null(ClickAndAnswer(editor, "editButton", Press("OK")));
             }
         }
     }
