@@ -288,18 +288,18 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             }
 
             //キーの取得
-            List<List<string>> kPrmLists = new List<List<string>>();
+            List<List<string>> entryLists = new List<List<string>>();
             // For each entry the IN key is tried first, then the Prm key at the same index. A
             // missing entry fails the whole parse.
-            for (int acm = 0; acm < iMaxDataCount; acm++)
+            for (int i = 0; i < iMaxDataCount; i++)
             {
-                if (szInputDataDic.ContainsKey(InputKey1[acm]))
+                if (szInputDataDic.ContainsKey(InputKey1[i]))
                 {
-                    kPrmLists.Add(szInputDataDic[InputKey1[acm]]);
+                    entryLists.Add(szInputDataDic[InputKey1[i]]);
                 }
-                else if (szInputDataDic.ContainsKey(InputKey2[acm]))
+                else if (szInputDataDic.ContainsKey(InputKey2[i]))
                 {
-                    kPrmLists.Add(szInputDataDic[InputKey2[acm]]);
+                    entryLists.Add(szInputDataDic[InputKey2[i]]);
                     // Once any entry arrives under a Prm key, GetOutputData writes all ten entries
                     // under Prm keys. Nothing in this class sets the flag back to false except the
                     // constructor.
@@ -310,20 +310,20 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                     return false;   //エラー処理
                 }
             }
-            List<string> m_szTopXYList = new List<string>();
-            List<string> m_szUnitNameList = new List<string>();
-            List<string> m_iChannelAxisList = new List<string>();
+            List<string> szTopXYList = new List<string>();
+            List<string> szUnitNameList = new List<string>();
+            List<string> szChannelAxisList = new List<string>();
             {
                 // Index 10, 11 and 12 of both key arrays hold TOPXY, the unit name and the
                 // channel/axis. Here iMaxDataCount and iMaxRowCount serve only as the numbers 10
                 // and 11. The values are read from these three lists further down.
                 if (szInputDataDic.ContainsKey(InputKey1[iMaxDataCount]))
                 {
-                    m_szTopXYList = szInputDataDic[InputKey1[iMaxDataCount]];
+                    szTopXYList = szInputDataDic[InputKey1[iMaxDataCount]];
                 }
                 else if (szInputDataDic.ContainsKey(InputKey2[iMaxDataCount]))
                 {
-                    m_szTopXYList = szInputDataDic[InputKey2[iMaxDataCount]];
+                    szTopXYList = szInputDataDic[InputKey2[iMaxDataCount]];
                 }
                 else
                 {
@@ -332,11 +332,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
                 if (szInputDataDic.ContainsKey(InputKey1[iMaxRowCount]))
                 {
-                    m_szUnitNameList = szInputDataDic[InputKey1[iMaxRowCount]];
+                    szUnitNameList = szInputDataDic[InputKey1[iMaxRowCount]];
                 }
                 else if (szInputDataDic.ContainsKey(InputKey2[iMaxRowCount]))
                 {
-                    m_szUnitNameList = szInputDataDic[InputKey2[iMaxRowCount]];
+                    szUnitNameList = szInputDataDic[InputKey2[iMaxRowCount]];
                 }
                 else
                 {
@@ -345,11 +345,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
                 if (szInputDataDic.ContainsKey(InputKey1[12]))
                 {
-                    m_iChannelAxisList = szInputDataDic[InputKey1[12]];
+                    szChannelAxisList = szInputDataDic[InputKey1[12]];
                 }
                 else if (szInputDataDic.ContainsKey(InputKey2[12]))
                 {
-                    m_iChannelAxisList = szInputDataDic[InputKey2[12]];
+                    szChannelAxisList = szInputDataDic[InputKey2[12]];
                 }
                 else
                 {
@@ -361,7 +361,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             ItemInfomation[] oItemInfoTable = ConditionDataEditDialogFXV.itemInfoTbl;
             int iIndex = 0;
 
-            foreach (List<string> listRow in kPrmLists)
+            foreach (List<string> listRow in entryLists)
             {
                 // Empty or unfilled lists, and lists too short to hold the op id, still advance
                 // iIndex. This keeps entry n in grid row n + 1 and under the same key index on
@@ -438,17 +438,17 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
             // The lists found under IN11 to IN13 or TOPXY, UnitName and Prm11 fill m_szTopXY,
             // m_szUnitName and m_iChannelAxis. An empty list keeps the field's previous value.
-            listParam = m_szTopXYList;
+            listParam = szTopXYList;
             if (0 < listParam.Count)
             {
                 m_szTopXY = listParam[0];
             }
-            listParam = m_szUnitNameList;
+            listParam = szUnitNameList;
             if (0 < listParam.Count)
             {
                 m_szUnitName = listParam[0];
             }
-            listParam = m_iChannelAxisList;
+            listParam = szChannelAxisList;
             if (0 < listParam.Count)
             {
                 // Every earlier failure has already returned, so when the channel/axis holds a
@@ -462,56 +462,56 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         /// <summary>
         /// 出力データを取得する
         /// </summary>
-        /// <returns>入力データ</returns>
+        /// <returns>出力データ</returns>
         public Dictionary<string,List<string>> GetOutputData()
         {
             // The output holds only the ten entries. TOPXY, the unit name and the channel/axis are
             // not returned.
-            Dictionary<string,List<string>> szInputDataDic = new Dictionary<string,List<string>>();
-            List<string> IN1List = new List<string>();
-            List<string> IN2List = new List<string>();
-            List<string> IN3List = new List<string>();
-            List<string> IN4List = new List<string>();
-            List<string> IN5List = new List<string>();
+            Dictionary<string,List<string>> szOutputDataDic = new Dictionary<string,List<string>>();
+            List<string> targetNoList = new List<string>();
+            List<string> opeIdList = new List<string>();
+            List<string> addressList = new List<string>();
+            List<string> param1List = new List<string>();
+            List<string> param2List = new List<string>();
 
-            IN1List = SetDataGridData(0);
-            IN2List = SetDataGridData(1);
-            IN3List = SetDataGridData(2);
-            IN4List = SetDataGridData(3);
-            IN5List = SetDataGridData(4);
+            targetNoList = SetDataGridData(0);
+            opeIdList = SetDataGridData(1);
+            addressList = SetDataGridData(2);
+            param1List = SetDataGridData(3);
+            param2List = SetDataGridData(4);
 
-            List<List<string>> KAccm = new List<List<string>>();
+            List<List<string>> entryLists = new List<List<string>>();
 
             //ひとまとめにする
-            for (int acm = 0; acm < iMaxDataCount; acm++)
+            for (int i = 0; i < iMaxDataCount; i++)
             {
                 // Each entry becomes [target, op id, address, third string, fourth string], the
                 // same five-element shape AnalysisInputData reads. An empty slot gives five empty
                 // strings, which the reader treats as an empty row.
-                List<string> KAccmIN = new List<string>();
-                KAccmIN.Add(IN1List[acm]);
-                KAccmIN.Add(IN2List[acm]);
-                KAccmIN.Add(IN3List[acm]);
-                KAccmIN.Add(IN4List[acm]);
-                KAccmIN.Add(IN5List[acm]);
-                KAccm.Add(KAccmIN);
+                List<string> entryList = new List<string>();
+                entryList.Add(targetNoList[i]);
+                entryList.Add(opeIdList[i]);
+                entryList.Add(addressList[i]);
+                entryList.Add(param1List[i]);
+                entryList.Add(param2List[i]);
+                entryLists.Add(entryList);
             }
             //ディクショナリに入れる
             if (m_bReturnLabelFlg)  //ラベルでの登録
             {
-                for (int acm = 0; acm < iMaxDataCount; acm++)
+                for (int i = 0; i < iMaxDataCount; i++)
                 {
-                    szInputDataDic.Add(InputKey2[acm], KAccm[acm]);
+                    szOutputDataDic.Add(InputKey2[i], entryLists[i]);
                 }
             }
             else
             {
-                for (int acm = 0; acm < iMaxDataCount; acm++)
+                for (int i = 0; i < iMaxDataCount; i++)
                 {
-                    szInputDataDic.Add(InputKey1[acm], KAccm[acm]);
+                    szOutputDataDic.Add(InputKey1[i], entryLists[i]);
                 }
             }
-            return szInputDataDic;
+            return szOutputDataDic;
         }
 
         /// <summary>
