@@ -716,16 +716,16 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         /// InputDataの解析を行う objC
         /// </summary>
         /// <returns></returns>
-        internal static int ParseInParamO(string str1,string str2)
+        internal static int ParseInParamO(string strTargetNo, string strOpeId)
         {
             int iUserArea = 0;
-            int targetNo=0;
-            Int32.TryParse(str2, out targetNo);
+            int iOpeId=0;
+            Int32.TryParse(strOpeId, out iOpeId);
 
             // Op ids 1 to 8 map to 0 to 7, and the multiples of 16 from 16 to 224 map to 8.
             // Anything else, including an op id that fails to parse, gives 0, the same as op id 1.
-            // str1 is not read.
-            switch (targetNo)
+            // strTargetNo is not read.
+            switch (iOpeId)
             {
                 case 1://一定値処理
                     iUserArea = 0;
@@ -778,17 +778,17 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         /// InputDataの解析を行う iMonCtrlIndex
         /// </summary>
         /// <returns></returns>
-        internal static int ParseInParamI(string str1, string str2)
+        internal static int ParseInParamI(string strTargetNo, string strOpeId)
         {
             int iUserInArea = 0;
 
-            int ProcessTarget = 0;
-            int targetNo = 0;
-            Int32.TryParse(str1, out ProcessTarget);
-            Int32.TryParse(str2, out targetNo);
+            int iTargetNo = 0;
+            int iOpeId = 0;
+            Int32.TryParse(strTargetNo, out iTargetNo);
+            Int32.TryParse(strOpeId, out iOpeId);
             // Targets 1 and 3 give 0, and targets 2 and 4 give 1. For target 5 the index is op id
             // / 16 - 1, so 80 gives 4. Anything else gives 0.
-            switch (ProcessTarget)
+            switch (iTargetNo)
             {
                 case 1:
                 case 3:
@@ -799,7 +799,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                     iUserInArea = 1;
                     break;
                 case 5:
-                    switch (targetNo)
+                    switch (iOpeId)
                     {
                         //20150319 IIndex [MoniCtrlItem]
                         //処理対象 #RefVar# もしくは #MNT# 内 Index
@@ -1125,10 +1125,10 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 ItemInfomation editItemInfo = editParam.ItemInfo;
                 mainGrid[iRow, 1] = editItemInfo.Operater;
 
-                String iMonCtrl = GetMonCtrlString(editParam);
+                String szMonCtrl = GetMonCtrlString(editParam);
                 // This builds the same text as Initialize: {0} is the name or number from
                 // GetMonCtrlString, and {1} to {3} are Param2 to Param4.
-                string editContent = String.Format(editItemInfo.Content, iMonCtrl, editParam.Param2, editParam.Param3, editParam.Param4);
+                string editContent = String.Format(editItemInfo.Content, szMonCtrl, editParam.Param2, editParam.Param3, editParam.Param4);
                 mainGrid[iRow, 2] = editContent;
 
             }
@@ -1146,7 +1146,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             // is 0 and from the control list otherwise. An id missing from the list gives an empty
             // string. Every other entry shows Param1 as a number.
             MoniCtrlComboItem[] itemInfoCombo;
-            string iMonCtrl = "";
+            string szMonCtrl = "";
 
             //処理対象によってComboに値が代入される
             if ((6 == param.OIndex) || (7 == param.OIndex))
@@ -1164,17 +1164,17 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 {
                     if (param.Param1 == (long)itemInfoCombo[i].SigId)
                     {
-                        iMonCtrl = itemInfoCombo[i].DispItem.ToString();
+                        szMonCtrl = itemInfoCombo[i].DispItem.ToString();
                         break;
                     }
                 }
             }
             else
             {
-                iMonCtrl = param.Param1.ToString();
+                szMonCtrl = param.Param1.ToString();
             }
 
-            return iMonCtrl;
+            return szMonCtrl;
 
         }
 
