@@ -94,7 +94,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
             bool bRes = AnalysisInputData(szInputDataDic);
 
-            string szXY = m_szTopXY;
             string szReadOnly = "";
             if (m_bReadOnly)
             {
@@ -103,7 +102,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             
             // The title is the caption, then the read-only suffix when set, then the TOPXY value
             // and the unit name joined by a colon.
-            this.Text = m_szTitle + szReadOnly + " " + szXY + ":" + m_szUnitName;
+            this.Text = m_szTitle + szReadOnly + " " + m_szTopXY + ":" + m_szUnitName;
             for (int i = 0; i < m_Params.Count(); i++)
             {
                 // Slot i is shown in grid row i + 1. Rows whose slot has no ItemInfo are left as
@@ -279,7 +278,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         public bool AnalysisInputData(Dictionary<string, List<string>> szInputDataDic)
         {
             bool bRes = true;
-            List<string> listParam = new List<string>();
             // All ten slots are replaced before parsing. A failed or partial parse therefore
             // leaves the unreached slots empty instead of holding earlier data.
             for (int i = 0; i < m_Params.Count(); i++)
@@ -310,52 +308,49 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                     return false;   //エラー処理
                 }
             }
-            List<string> szTopXYList = new List<string>();
-            List<string> szUnitNameList = new List<string>();
-            List<string> szChannelAxisList = new List<string>();
+            List<string> szTopXYList;
+            List<string> szUnitNameList;
+            List<string> szChannelAxisList;
+            // Index 10, 11 and 12 of both key arrays hold TOPXY, the unit name and the
+            // channel/axis. Here iMaxDataCount and iMaxRowCount serve only as the numbers 10
+            // and 11. The values are read from these three lists further down.
+            if (szInputDataDic.ContainsKey(InputKey1[iMaxDataCount]))
             {
-                // Index 10, 11 and 12 of both key arrays hold TOPXY, the unit name and the
-                // channel/axis. Here iMaxDataCount and iMaxRowCount serve only as the numbers 10
-                // and 11. The values are read from these three lists further down.
-                if (szInputDataDic.ContainsKey(InputKey1[iMaxDataCount]))
-                {
-                    szTopXYList = szInputDataDic[InputKey1[iMaxDataCount]];
-                }
-                else if (szInputDataDic.ContainsKey(InputKey2[iMaxDataCount]))
-                {
-                    szTopXYList = szInputDataDic[InputKey2[iMaxDataCount]];
-                }
-                else
-                {
-                    return false;
-                }
+                szTopXYList = szInputDataDic[InputKey1[iMaxDataCount]];
+            }
+            else if (szInputDataDic.ContainsKey(InputKey2[iMaxDataCount]))
+            {
+                szTopXYList = szInputDataDic[InputKey2[iMaxDataCount]];
+            }
+            else
+            {
+                return false;
+            }
 
-                if (szInputDataDic.ContainsKey(InputKey1[iMaxRowCount]))
-                {
-                    szUnitNameList = szInputDataDic[InputKey1[iMaxRowCount]];
-                }
-                else if (szInputDataDic.ContainsKey(InputKey2[iMaxRowCount]))
-                {
-                    szUnitNameList = szInputDataDic[InputKey2[iMaxRowCount]];
-                }
-                else
-                {
-                    return false;
-                }
+            if (szInputDataDic.ContainsKey(InputKey1[iMaxRowCount]))
+            {
+                szUnitNameList = szInputDataDic[InputKey1[iMaxRowCount]];
+            }
+            else if (szInputDataDic.ContainsKey(InputKey2[iMaxRowCount]))
+            {
+                szUnitNameList = szInputDataDic[InputKey2[iMaxRowCount]];
+            }
+            else
+            {
+                return false;
+            }
 
-                if (szInputDataDic.ContainsKey(InputKey1[12]))
-                {
-                    szChannelAxisList = szInputDataDic[InputKey1[12]];
-                }
-                else if (szInputDataDic.ContainsKey(InputKey2[12]))
-                {
-                    szChannelAxisList = szInputDataDic[InputKey2[12]];
-                }
-                else
-                {
-                    return false;
-                }
-
+            if (szInputDataDic.ContainsKey(InputKey1[12]))
+            {
+                szChannelAxisList = szInputDataDic[InputKey1[12]];
+            }
+            else if (szInputDataDic.ContainsKey(InputKey2[12]))
+            {
+                szChannelAxisList = szInputDataDic[InputKey2[12]];
+            }
+            else
+            {
+                return false;
             }
 
             ItemInfomation[] oItemInfoTable = ConditionDataEditDialogFXV.itemInfoTbl;
@@ -438,22 +433,19 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
             // The lists found under IN11 to IN13 or TOPXY, UnitName and Prm11 fill m_szTopXY,
             // m_szUnitName and m_iChannelAxis. An empty list keeps the field's previous value.
-            listParam = szTopXYList;
-            if (0 < listParam.Count)
+            if (0 < szTopXYList.Count)
             {
-                m_szTopXY = listParam[0];
+                m_szTopXY = szTopXYList[0];
             }
-            listParam = szUnitNameList;
-            if (0 < listParam.Count)
+            if (0 < szUnitNameList.Count)
             {
-                m_szUnitName = listParam[0];
+                m_szUnitName = szUnitNameList[0];
             }
-            listParam = szChannelAxisList;
-            if (0 < listParam.Count)
+            if (0 < szChannelAxisList.Count)
             {
                 // Every earlier failure has already returned, so when the channel/axis holds a
                 // value the result reflects only this parse.
-                bRes = Int32.TryParse(listParam[0], out m_iChannelAxis);
+                bRes = Int32.TryParse(szChannelAxisList[0], out m_iChannelAxis);
             }
 
             return bRes;
@@ -468,17 +460,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             // The output holds only the ten entries. TOPXY, the unit name and the channel/axis are
             // not returned.
             Dictionary<string,List<string>> szOutputDataDic = new Dictionary<string,List<string>>();
-            List<string> targetNoList = new List<string>();
-            List<string> opeIdList = new List<string>();
-            List<string> addressList = new List<string>();
-            List<string> param1List = new List<string>();
-            List<string> param2List = new List<string>();
-
-            targetNoList = SetDataGridData(0);
-            opeIdList = SetDataGridData(1);
-            addressList = SetDataGridData(2);
-            param1List = SetDataGridData(3);
-            param2List = SetDataGridData(4);
+            List<string> targetNoList = SetDataGridData(0);
+            List<string> opeIdList = SetDataGridData(1);
+            List<string> addressList = SetDataGridData(2);
+            List<string> param1List = SetDataGridData(3);
+            List<string> param2List = SetDataGridData(4);
 
             List<List<string>> entryLists = new List<List<string>>();
 
@@ -575,11 +561,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 case 3://軸
                 case 4://システム
                 case 6:
-                    {
-                        long iWork = param.Param1;
-                        rtnStr = iWork.ToString();
-                        break;
-                    }
+                    rtnStr = param.Param1.ToString();
+                    break;
                 case 5:
                     //Address=Param2
                     rtnStr = param.Param2.ToString();
@@ -1162,7 +1145,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
                 for (int i = 0; i < itemInfoCombo.Count(); i++)
                 {
-                    if (param.Param1 == (long)itemInfoCombo[i].SigId)
+                    if (param.Param1 == itemInfoCombo[i].SigId)
                     {
                         szMonCtrl = itemInfoCombo[i].DispItem.ToString();
                         break;
