@@ -109,12 +109,12 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
                 // they are.
                 if (m_Params[i].ItemInfo != null)
                 {
-                    mainGrid[i + 1, 1] = m_Params[i].ItemInfo.Operater;
+                    mainGrid[i + 1, iColCondition] = m_Params[i].ItemInfo.Operater;
 
                     String szMonCtrl = GetMonCtrlString(m_Params[i]);
                     // Content is a format string that may refer only to {0} to {3}. A higher
                     // placeholder makes String.Format throw.
-                    mainGrid[i + 1, 2] = String.Format(m_Params[i].ItemInfo.Content, szMonCtrl, m_Params[i].Param2, m_Params[i].Param3, m_Params[i].Param4);
+                    mainGrid[i + 1, iColContent] = String.Format(m_Params[i].ItemInfo.Content, szMonCtrl, m_Params[i].Param2, m_Params[i].Param3, m_Params[i].Param4);
                 }
             }
             if (m_bReadOnly)
@@ -143,17 +143,17 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             mainGrid.Rows.Count = iMaxRowCount;
             mainGrid.Cols.Count = iMaxColCount;
 
-            mainGrid.Cols[0].Width = 40;
-            mainGrid.Cols[1].Width = 120;
-            mainGrid.Cols[2].Width = 440;
+            mainGrid.Cols[iColNo].Width = 40;
+            mainGrid.Cols[iColCondition].Width = 120;
+            mainGrid.Cols[iColContent].Width = 440;
 
-            mainGrid[0, 0] = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_COLUMN0);
-            mainGrid[0, 1] = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_COLUMN1);
-            mainGrid[0, 2] = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_COLUMN2);
+            mainGrid[0, iColNo] = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_COLUMN0);
+            mainGrid[0, iColCondition] = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_COLUMN1);
+            mainGrid[0, iColContent] = StringResource.Instance.GetString(GXW3StringID.STRID_PARAMETER_CONDDIALOG_COND_COLUMN2);
 
             for (int i = 1; i < mainGrid.Rows.Count; i++)
             {
-                mainGrid[i, 0] = i;
+                mainGrid[i, iColNo] = i;
             }
 
             mainGrid.Styles.Add("CenterAlign");
@@ -161,15 +161,15 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             mainGrid.Styles.Add("LeftAlign");
             mainGrid.Styles["LeftAlign"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
 
-            mainGrid.SetCellStyle(0, 0, "CenterAlign");
-            mainGrid.SetCellStyle(0, 1, "CenterAlign");
-            mainGrid.SetCellStyle(0, 2, "CenterAlign");
+            mainGrid.SetCellStyle(0, iColNo, "CenterAlign");
+            mainGrid.SetCellStyle(0, iColCondition, "CenterAlign");
+            mainGrid.SetCellStyle(0, iColContent, "CenterAlign");
 
             for (int i = 1; i < mainGrid.Rows.Count; i++)
             {
-                mainGrid.SetCellStyle(i, 0, "CenterAlign");
-                mainGrid.SetCellStyle(i, 1, "LeftAlign");
-                mainGrid.SetCellStyle(i, 2, "LeftAlign");
+                mainGrid.SetCellStyle(i, iColNo, "CenterAlign");
+                mainGrid.SetCellStyle(i, iColCondition, "LeftAlign");
+                mainGrid.SetCellStyle(i, iColContent, "LeftAlign");
             }
             // Cells change only through code. Entries are edited through the sub-dialog.
             mainGrid.AllowEditing = false;
@@ -1106,13 +1106,12 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
 
                 m_Params[iRow - 1] = editParam;
                 ItemInfomation editItemInfo = editParam.ItemInfo;
-                mainGrid[iRow, 1] = editItemInfo.Operater;
+                mainGrid[iRow, iColCondition] = editItemInfo.Operater;
 
                 String szMonCtrl = GetMonCtrlString(editParam);
                 // This builds the same text as Initialize: {0} is the name or number from
                 // GetMonCtrlString, and {1} to {3} are Param2 to Param4.
-                string editContent = String.Format(editItemInfo.Content, szMonCtrl, editParam.Param2, editParam.Param3, editParam.Param4);
-                mainGrid[iRow, 2] = editContent;
+                mainGrid[iRow, iColContent] = String.Format(editItemInfo.Content, szMonCtrl, editParam.Param2, editParam.Param3, editParam.Param4);
 
             }
         }
